@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -80,5 +81,32 @@ public class TitleTests
 			"ad: AdMob banner \"banner-id\" hidden",
 			"ad: AdMob banner \"banner-id\" shown at the bottom",
 		}, printed.Trim().Replace("\r", "").Split('\n'));
+	}
+
+	[Fact]
+	public void EffectsPulseSwayAndTurn()
+	{
+		Game.Start();
+		var turn = Game.Samples("cake", 8, 1);
+		var playPulse = Game.Samples("start", 3, 1.2f);
+		Game.Enter(8);
+		Game.Output(() =>
+		{
+			foreach (var piece in BoxTests.pieces)
+				Player.Tap(piece);
+			Player.Wait(0.5f);
+		});
+		var sway = Game.Samples("next", 0, 1.2f);
+		Game.Enter(9);
+		Game.Output(() => Player.Wait(0.2f));
+		var pulse = Game.Samples("sidetop_bar", 3, 1.2f);
+
+		Assert.InRange(playPulse.Min(), 1, 1.01f);
+		Assert.InRange(playPulse.Max(), 1.05f, 1.06f);
+		Assert.InRange(turn[0], 3, 5);
+		Assert.InRange(turn[0] - turn[^1], 18, 22);
+		Assert.InRange(sway.Max() - sway.Min(), 0.19f, 0.21f);
+		Assert.InRange(pulse.Min(), 1, 1.03f);
+		Assert.InRange(pulse.Max(), 1.09f, 1.2f);
 	}
 }
