@@ -14,6 +14,7 @@ namespace UnityEngine
 	public static class Player
 	{
 		internal const float Frame = 0.02f;
+		// A wait such as 0.1f is a hair longer than the five frames that make it.
 		const double Early = 1e-5;
 
 		internal sealed class Routine
