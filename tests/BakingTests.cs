@@ -3,17 +3,10 @@ using Xunit;
 
 public class BakingTests
 {
-	static void Arrive(int level)
-	{
-		Game.Start();
-		Game.Output(() => Player.Wait(0.1f));
-		Game.Enter(level);
-	}
-
 	[Fact]
 	public void MouldFillsOnceTheMixerIsOnAndNextLeadsToTheOven()
 	{
-		Arrive(3);
+		Game.Arrive(3);
 		var early = Game.Output(() => Player.Tap("un_pressed"));
 		var printed = Game.Output(() =>
 		{
@@ -33,7 +26,7 @@ public class BakingTests
 	[Fact]
 	public void OvenOpensTakesTheCakeBakesItAndGivesItBack()
 	{
-		Arrive(4);
+		Game.Arrive(4);
 		var opened = Game.Output(() =>
 		{
 			Player.Wait(1);
@@ -68,7 +61,7 @@ public class BakingTests
 	[Fact]
 	public void KnifeCutsTheCakeAndNextLeadsToCreaming()
 	{
-		Arrive(5);
+		Game.Arrive(5);
 		var printed = Game.Output(() =>
 		{
 			Player.Wait(2);

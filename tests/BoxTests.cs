@@ -57,9 +57,7 @@ public class BoxTests
 	[Fact]
 	public void DecoratingTakesPlateBoxMirrorAndBrushesInOrderThenTheEndButtonsCome()
 	{
-		Game.Start();
-		Game.Output(() => Player.Wait(0.1f));
-		Game.Enter(10);
+		Game.Arrive(10);
 		Game.Output(() =>
 		{
 			Player.Wait(2);

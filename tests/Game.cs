@@ -21,6 +21,14 @@ static class Game
 		return Output(Player.Start);
 	}
 
+	/// <summary>A new run whose title has set the ads up, then the given level.</summary>
+	public static string Arrive(int level)
+	{
+		Start();
+		Output(() => Player.Wait(0.1f));
+		return Enter(level);
+	}
+
 	/// <summary>Loads a level as the scripts do (at the end of a frame).</summary>
 	public static string Enter(int level)
 	{

@@ -43,9 +43,7 @@ public class MixingTests
 	[Fact]
 	public void LoadingShowsTheInterstitialThenGoesToTheMouldFirstAndToDecoratingSecond()
 	{
-		Game.Start();
-		Game.Output(() => Player.Wait(0.1f));
-		var first = Game.Enter(1) + Game.Output(() => Player.Wait(5));
+		var first = Game.Arrive(1) + Game.Output(() => Player.Wait(5));
 		var second = Game.Enter(1) + Game.Output(() => Player.Wait(5));
 
 		Assert.Equal("level 1\nad: AdMob interstitial \"\" shown\nad: AdMob interstitial \"\" loaded\nlevel 3\n", first.Replace("\r", ""));
