@@ -138,8 +138,8 @@ public class Drag : MonoBehaviour
 			if (gameObject.transform.name == "boxassests") {
 				GameObject.Find("indication_1").GetComponent<MeshRenderer>().enabled = true;
 				gameObject.transform.GetComponent<Renderer> ().sortingOrder = 12 ;
-				iTween.Pause(GameObject.Find("color_plate1"));
-				GameObject.Find ("color_plate1").transform.localScale = new Vector2(1f, 1f);
+				iTween.Pause(GameObject.Find("boxassests"));
+				GameObject.Find ("boxassests").transform.localScale = new Vector2(1f, 1f);
 			}
 
 		}
@@ -523,7 +523,7 @@ public class Drag : MonoBehaviour
 			if (gameObject.transform.name == "egg2") {
 				GameObject.Find("indication_1").GetComponent<MeshRenderer>().enabled = false;
 				gameObject.transform.GetComponent<Renderer> ().sortingOrder = 12 ;
-				iTween.Pause(GameObject.Find("egg2"));
+				iTween.Resume(GameObject.Find("egg2"));
 				GameObject.Find ("egg2").transform.localScale = new Vector2(1f, 1f);
 
 			}
@@ -568,7 +568,7 @@ public class Drag : MonoBehaviour
 		if (Application.loadedLevel == 6) {
 			if (gameObject.transform.name == "creamer") {
 				GameObject.Find("indication_1").GetComponent<MeshRenderer>().enabled = false;
-				iTween.Pause(GameObject.Find("creamer"));
+				iTween.Resume(GameObject.Find("creamer"));
 				GameObject.Find ("creamer").transform.localScale = new Vector2(1f, 1f);
 
 			}
@@ -600,8 +600,8 @@ public class Drag : MonoBehaviour
 			}
 			if (gameObject.transform.name == "boxassests") {
 				GameObject.Find("indication_1").GetComponent<MeshRenderer>().enabled = false;
-				iTween.Resume(GameObject.Find("color_plate1"));
-				GameObject.Find ("color_plate1").transform.localScale = new Vector2(1f, 1f);
+				iTween.Resume(GameObject.Find("boxassests"));
+				GameObject.Find ("boxassests").transform.localScale = new Vector2(1f, 1f);
 			}
 		}
 		if (Application.loadedLevel == 7) {

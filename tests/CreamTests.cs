@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -40,6 +41,22 @@ public class CreamTests
 		Assert.Contains("here2", second);
 		Assert.Equal(1, smoothedNow[9]);
 		Assert.EndsWith("level 7", next.Trim());
+	}
+
+	[Fact]
+	public void AMissedCreamerGoesBackStillPulsing()
+	{
+		Game.Start();
+		Game.Enter(6);
+		var missed = Game.Output(() =>
+		{
+			Player.Wait(1);
+			Player.Drag("creamer", 4, 4);
+		});
+		var pulse = Game.Samples("creamer", 3, 1);
+
+		Assert.EndsWith("sound mouse_down\nsound mouse_up\n", missed.Replace("\r", ""));
+		Assert.InRange(pulse.Max(), 1.09f, 1.2f);
 	}
 
 	[Fact]
