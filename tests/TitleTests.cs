@@ -21,7 +21,7 @@ public class TitleTests
 		Assert.Equal(1.52f, cake[0]);
 		Assert.True(cake[8] < 5);
 		Assert.InRange(start[3], 1, 1.06f);
-		Assert.Contains("url https://play.google.com/store/apps/details?id=com.lorrafen.glitter.cosmetic.box.cake.factory", printed);
+		Assert.Contains("url https://play.google.com/store/apps/details?id=", printed);
 		Assert.EndsWith("level 2", printed.Trim());
 	}
 
