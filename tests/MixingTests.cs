@@ -4,13 +4,11 @@ using Xunit;
 
 public class MixingTests
 {
-	static string Mix()
+	static string Mix(params string[] ingredients)
 	{
 		return Game.Output(() =>
 		{
-			Player.Tap("start");
-			Player.Wait(2);
-			foreach (var ingredient in new[] { "flour", "sugar", "milk", "box_front", "baking_soda", "egg1", "egg2" })
+			foreach (var ingredient in ingredients)
 			{
 				Player.Drag(ingredient, 0, 0);
 				Player.Wait(7);
@@ -22,7 +20,14 @@ public class MixingTests
 	public void SevenIngredientsAndTheMixerMakeTheBatterAndNextLeadsToLoading()
 	{
 		Game.Start();
-		var printed = Mix() + Game.Output(() =>
+		var printed = Game.Output(() =>
+		{
+			Player.Tap("start");
+			Player.Wait(2);
+		}) + Mix("flour", "sugar", "milk", "box_front", "baking_soda", "egg1");
+		Game.Output(() => Player.Drag("egg2", 4, 4));
+		var missedEgg = Game.Samples("egg2", 3, 1);
+		printed += Mix("egg2") + Game.Output(() =>
 		{
 			Player.Tap("un_pressed");
 			Player.Wait(7);
@@ -31,6 +36,7 @@ public class MixingTests
 		var next = Game.Look("next");
 		var loading = Game.Output(() => Player.Tap("next"));
 
+		Assert.InRange(missedEgg.Max(), 1.09f, 1.2f);
 		Assert.Equal(4, Game.Count(printed, "sound pour"));
 		Assert.Equal(6, Game.Count(printed, "sound woosh"));
 		Assert.Equal(2, Game.Count(printed, "sound crack_egg"));
