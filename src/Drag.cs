@@ -22,8 +22,7 @@ public class Drag : MonoBehaviour
 
 	void OnMouseDown()
 	{
-		var sound = GameObject.Find("mouse_down");
-		sound.GetComponent<AudioSource>().Play();
+		GameObject.Find("mouse_down").GetComponent<AudioSource>().Play();
 		offset = gameObject.transform.position - Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z));
 		setPosOnUP = gameObject.transform.position;
 
@@ -196,8 +195,7 @@ public class Drag : MonoBehaviour
 						if (curPosition.y < GameObject.Find ("rect1").GetComponent<Renderer> ().bounds.max.y) {
 
 							if (gameObject.transform.name == "sugar"  ) {
-								var sound1 = GameObject.Find ("click_sound");
-								sound1.GetComponent<AudioSource> ().Play ();
+								GameObject.Find ("click_sound").GetComponent<AudioSource> ().Play ();
 								GameObject.Find ("indication_1").GetComponent<MeshRenderer> ().enabled = false;
 								gameObject.transform.GetComponent<Renderer> ().sortingOrder = 3;
 								iTween.Stop (GameObject.Find ("sugar"));
@@ -209,8 +207,7 @@ public class Drag : MonoBehaviour
 
 							} 
 							if (gameObject.transform.name == "flour"  ) {
-								var sound2 = GameObject.Find ("click_sound");
-								sound2.GetComponent<AudioSource> ().Play ();
+								GameObject.Find ("click_sound").GetComponent<AudioSource> ().Play ();
 								GameObject.Find ("indication_1").GetComponent<MeshRenderer> ().enabled = false;
 								gameObject.transform.GetComponent<Renderer> ().sortingOrder = 3;
 								iTween.Stop (GameObject.Find ("flour"));
@@ -221,8 +218,7 @@ public class Drag : MonoBehaviour
 								GameObject.Find ("scene_3").GetComponent<script_3> ().flour ();
 							} 
 							if (gameObject.transform.name == "milk"  ) {
-								var sound3 = GameObject.Find ("click_sound");
-								sound3.GetComponent<AudioSource> ().Play ();
+								GameObject.Find ("click_sound").GetComponent<AudioSource> ().Play ();
 								GameObject.Find ("indication_1").GetComponent<MeshRenderer> ().enabled = false;
 								gameObject.transform.GetComponent<Renderer> ().sortingOrder = 3;
 								iTween.Stop (GameObject.Find ("milk"));
@@ -233,8 +229,7 @@ public class Drag : MonoBehaviour
 								GameObject.Find ("scene_3").GetComponent<script_3> ().milk ();
 							} 
 							if (gameObject.transform.name == "baking_soda"  ) {
-								var sound4 = GameObject.Find ("click_sound");
-								sound4.GetComponent<AudioSource> ().Play ();
+								GameObject.Find ("click_sound").GetComponent<AudioSource> ().Play ();
 								GameObject.Find ("indication_1").GetComponent<MeshRenderer> ().enabled = false;
 								gameObject.transform.GetComponent<Renderer> ().sortingOrder = 3;
 								iTween.Stop (GameObject.Find ("baking_soda"));
@@ -245,8 +240,7 @@ public class Drag : MonoBehaviour
 								GameObject.Find ("scene_3").GetComponent<script_3> ().soda ();
 							} 
 							if (gameObject.transform.name == "egg1"  ) {
-								var sound5 = GameObject.Find ("click_sound");
-								sound5.GetComponent<AudioSource> ().Play ();
+								GameObject.Find ("click_sound").GetComponent<AudioSource> ().Play ();
 								GameObject.Find ("indication_1").GetComponent<MeshRenderer> ().enabled = false;
 								gameObject.transform.GetComponent<Renderer> ().sortingOrder = 3;
 								iTween.Stop (GameObject.Find ("egg1"));
@@ -257,8 +251,7 @@ public class Drag : MonoBehaviour
 								GameObject.Find ("scene_3").GetComponent<script_3> ().egg1 ();
 							} 
 							if (gameObject.transform.name == "egg2"  ) {
-								var sound6 = GameObject.Find ("click_sound");
-								sound6.GetComponent<AudioSource> ().Play ();
+								GameObject.Find ("click_sound").GetComponent<AudioSource> ().Play ();
 								GameObject.Find ("indication_1").GetComponent<MeshRenderer> ().enabled = false;
 								gameObject.transform.GetComponent<Renderer> ().sortingOrder = 3;
 								iTween.Stop (GameObject.Find ("egg2"));
@@ -269,8 +262,7 @@ public class Drag : MonoBehaviour
 								GameObject.Find ("scene_3").GetComponent<script_3> ().egg2 ();
 							} 
 							if (gameObject.transform.name == "box_front"  ) {
-								var sound7 = GameObject.Find ("click_sound");
-								sound7.GetComponent<AudioSource> ().Play ();
+								GameObject.Find ("click_sound").GetComponent<AudioSource> ().Play ();
 								GameObject.Find ("indication_1").GetComponent<MeshRenderer> ().enabled = false;
 								gameObject.transform.GetComponent<Renderer> ().sortingOrder = 4;
 								GameObject.Find("box").transform.GetComponent<Renderer> ().sortingOrder = 1 ;
@@ -295,8 +287,7 @@ public class Drag : MonoBehaviour
 					if (curPosition.y > GameObject.Find ("rect1").GetComponent<Renderer> ().bounds.min.y) {
 						if (curPosition.y < GameObject.Find ("rect1").GetComponent<Renderer> ().bounds.max.y) {
 							if(gameObject.transform.name == "unbaked_out"  ){
-								var sound2 = GameObject.Find ("click_sound");
-								sound2.GetComponent<AudioSource>().Play();
+								GameObject.Find ("click_sound").GetComponent<AudioSource>().Play();
 								GameObject.Find ("indication_2").GetComponent<MeshRenderer>().enabled = false;
 								gameObject.transform.GetComponent<Renderer>().sortingOrder = 3 ;
 								iTween.Stop(GameObject.Find("unbaked_out"));
@@ -312,8 +303,7 @@ public class Drag : MonoBehaviour
 					if (curPosition.y > GameObject.Find ("rect2").GetComponent<Renderer> ().bounds.min.y) {
 						if (curPosition.y < GameObject.Find ("rect2").GetComponent<Renderer> ().bounds.max.y) {
 							if(gameObject.transform.name == "bakedinoven"  ){
-								var sound3 = GameObject.Find ("click_sound");
-								sound3.GetComponent<AudioSource>().Play();
+								GameObject.Find ("click_sound").GetComponent<AudioSource>().Play();
 								GameObject.Find ("indication_3").GetComponent<MeshRenderer>().enabled = false;
 								gameObject.transform.GetComponent<Renderer>().sortingOrder = 3 ;
 								iTween.Stop(GameObject.Find("bakedinoven"));
@@ -334,8 +324,7 @@ public class Drag : MonoBehaviour
 					if (curPosition.y > GameObject.Find ("rect1").GetComponent<Renderer> ().bounds.min.y) {
 						if (curPosition.y < GameObject.Find ("rect1").GetComponent<Renderer> ().bounds.max.y) {
 							if(gameObject.transform.name == "knife"  ){
-								var sound1 = GameObject.Find ("click_sound");
-								sound1.GetComponent<AudioSource>().Play();
+								GameObject.Find ("click_sound").GetComponent<AudioSource>().Play();
 								GameObject.Find ("indication_1").GetComponent<MeshRenderer>().enabled = false;
 								iTween.Stop(GameObject.Find("knife"));
 								Destroy(GameObject.Find ("knife").GetComponent<Drag> ());
@@ -354,8 +343,7 @@ public class Drag : MonoBehaviour
 					if (curPosition.y > GameObject.Find ("rect1").GetComponent<Renderer> ().bounds.min.y) {
 						if (curPosition.y < GameObject.Find ("rect1").GetComponent<Renderer> ().bounds.max.y) {
 							if(gameObject.transform.name == "color_plate1"  ){
-								var sound1 = GameObject.Find ("click_sound");
-								sound1.GetComponent<AudioSource>().Play();
+								GameObject.Find ("click_sound").GetComponent<AudioSource>().Play();
 								GameObject.Find ("indication_1").GetComponent<MeshRenderer>().enabled = false;
 								iTween.Stop(GameObject.Find("color_plate1"));
 								Destroy(GameObject.Find ("color_plate1").GetComponent<Drag> ());
@@ -364,8 +352,7 @@ public class Drag : MonoBehaviour
 								GameObject.Find ("scene_10").GetComponent<script_10> ().color_plate1 ();
 							} 
 							if (gameObject.transform.name == "boxassests") {
-								var sound1 = GameObject.Find ("click_sound");
-								sound1.GetComponent<AudioSource> ().Play ();
+								GameObject.Find ("click_sound").GetComponent<AudioSource> ().Play ();
 								GameObject.Find ("indication_1").GetComponent<MeshRenderer> ().enabled = false;
 								iTween.Stop (GameObject.Find ("boxassests"));
 								Destroy (GameObject.Find ("boxassests").GetComponent<Drag> ());
@@ -385,8 +372,7 @@ public class Drag : MonoBehaviour
 					if (curPosition.y > GameObject.Find ("rect1").GetComponent<Renderer> ().bounds.min.y) {
 						if (curPosition.y < GameObject.Find ("rect1").GetComponent<Renderer> ().bounds.max.y) {
 							if(gameObject.transform.name == "spatula"  ){
-								var sound1 = GameObject.Find ("click_sound");
-								sound1.GetComponent<AudioSource>().Play();
+								GameObject.Find ("click_sound").GetComponent<AudioSource>().Play();
 
 								GameObject.Find ("indication_1").GetComponent<MeshRenderer>().enabled = false;
 								iTween.Stop(GameObject.Find("spatula"));
@@ -404,8 +390,7 @@ public class Drag : MonoBehaviour
 					if (curPosition.y > GameObject.Find ("rect2").GetComponent<Renderer> ().bounds.min.y) {
 						if (curPosition.y < GameObject.Find ("rect2").GetComponent<Renderer> ().bounds.max.y) {
 							if(gameObject.transform.name == "spatula"  ){
-								var sound1 = GameObject.Find ("click_sound");
-								sound1.GetComponent<AudioSource>().Play();
+								GameObject.Find ("click_sound").GetComponent<AudioSource>().Play();
 								GameObject.Find ("indication_2").GetComponent<MeshRenderer>().enabled = false;
 								iTween.Stop(GameObject.Find("spatula"));
 								Destroy(GameObject.Find ("spatula").GetComponent<Drag> ());
@@ -426,8 +411,7 @@ public class Drag : MonoBehaviour
 					if (curPosition.y > GameObject.Find ("rect1").GetComponent<Renderer> ().bounds.min.y) {
 						if (curPosition.y < GameObject.Find ("rect1").GetComponent<Renderer> ().bounds.max.y) {
 							if(gameObject.transform.name == "creamer"  ){
-								var sound1 = GameObject.Find ("click_sound");
-								sound1.GetComponent<AudioSource>().Play();
+								GameObject.Find ("click_sound").GetComponent<AudioSource>().Play();
 								GameObject.Find ("indication_1").GetComponent<MeshRenderer>().enabled = false;
 								gameObject.transform.GetComponent<Renderer>().sortingOrder = 11 ;
 								iTween.Stop(GameObject.Find("creamer"));
@@ -437,8 +421,7 @@ public class Drag : MonoBehaviour
 								GameObject.Find ("scene_7").GetComponent<script_7>().creamer();
 							} 
 							if(gameObject.transform.name == "spatula"  ){
-												var sound1 = GameObject.Find ("click_sound");
-												sound1.GetComponent<AudioSource>().Play();
+												GameObject.Find ("click_sound").GetComponent<AudioSource>().Play();
 								GameObject.Find ("indication_1").GetComponent<MeshRenderer>().enabled = false;
 												gameObject.transform.GetComponent<Renderer>().sortingOrder = 10 ;
 												iTween.Stop(GameObject.Find("spatula"));
@@ -448,8 +431,7 @@ public class Drag : MonoBehaviour
 												GameObject.Find ("scene_7").GetComponent<script_7>().spatula();
 							} 
 							if(gameObject.transform.name == "2"  ){
-												var sound1 = GameObject.Find ("click_sound");
-												sound1.GetComponent<AudioSource>().Play();
+												GameObject.Find ("click_sound").GetComponent<AudioSource>().Play();
 								GameObject.Find ("indication_1").GetComponent<MeshRenderer>().enabled = false;
 												gameObject.transform.GetComponent<Renderer>().sortingOrder = 6 ;
 												iTween.Stop(GameObject.Find("2"));
@@ -459,8 +441,7 @@ public class Drag : MonoBehaviour
 												GameObject.Find ("scene_7").GetComponent<script_7>().method2();
 							} 
 							if(gameObject.transform.name == "3"  ){
-												var sound1 = GameObject.Find ("click_sound");
-												sound1.GetComponent<AudioSource>().Play();
+												GameObject.Find ("click_sound").GetComponent<AudioSource>().Play();
 								GameObject.Find ("indication_1").GetComponent<MeshRenderer>().enabled = false;
 												gameObject.transform.GetComponent<Renderer>().sortingOrder = 10 ;
 												iTween.Stop(GameObject.Find("3"));
@@ -481,8 +462,7 @@ public class Drag : MonoBehaviour
 	}
 
 	void OnMouseUp() {
-		var sound = GameObject.Find("mouse_up");
-		sound.GetComponent<AudioSource>().Play();
+		GameObject.Find("mouse_up").GetComponent<AudioSource>().Play();
 		Cursor.visible = true;
 		gameObject.transform.position = setPosOnUP;
 		if (Application.loadedLevel == 2) {
