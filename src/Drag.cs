@@ -438,7 +438,7 @@ public class Drag : MonoBehaviour
 												Destroy(GameObject.Find ("2").GetComponent<Drag> ());
 												Destroy(GameObject.Find ("2").GetComponent<BoxCollider2D> ());
 												Destroy(GameObject.Find ("2").AddComponent<ScaleBtnEffect> ());
-												GameObject.Find ("scene_7").GetComponent<script_7>().method2();
+												GameObject.Find ("scene_7").GetComponent<script_7>().cake_layer2();
 							} 
 							if(gameObject.transform.name == "3"  ){
 												GameObject.Find ("click_sound").GetComponent<AudioSource>().Play();
@@ -448,7 +448,7 @@ public class Drag : MonoBehaviour
 												Destroy(GameObject.Find ("3").GetComponent<Drag> ());
 												Destroy(GameObject.Find ("3").GetComponent<BoxCollider2D> ());
 												Destroy(GameObject.Find ("3").AddComponent<ScaleBtnEffect> ());
-												GameObject.Find ("scene_7").GetComponent<script_7>().method3();
+												GameObject.Find ("scene_7").GetComponent<script_7>().cake_layer3();
 							}
 
 						}}}}

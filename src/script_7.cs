@@ -262,13 +262,13 @@ public class script_7 : MonoBehaviour {
 			StopCoroutine (spatula_rotate1 ());
 			stopnow1 = true;}
 	}
-	public void method2()
+	public void cake_layer2()
 	{
 		
-		StartCoroutine(method2_action());
+		StartCoroutine(cake_layer2_action());
 
 	}
-	IEnumerator method2_action()
+	IEnumerator cake_layer2_action()
 	{
 		yield return new WaitForSeconds (.1f);
 
@@ -278,13 +278,13 @@ public class script_7 : MonoBehaviour {
 		GameObject.Find ("creamer").AddComponent<ScaleBtnEffect> ();
 		GameObject.Find ("creamer").AddComponent<Drag> ();
 	}
-	public void method3()
+	public void cake_layer3()
 	{
 
-		StartCoroutine(method3_action());
+		StartCoroutine(cake_layer3_action());
 
 	}
-	IEnumerator method3_action()
+	IEnumerator cake_layer3_action()
 	{
 		yield return new WaitForSeconds (.1f);
 
